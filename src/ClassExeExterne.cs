@@ -1,25 +1,34 @@
 using System;
+using System.Diagnostics;
 using System.Collections.Generic;
 using InterfacesTraitements;
 
 namespace ClassTraitementsClick
 {
-    /// <summary>
-    /// Both members throw on every call, so this action reports failure through an exception rather
-    /// than a return code.
-    /// </summary>
     public class ClassExeExterne :ClassITraitementsClick
     {
         #region ClassITraitementsClick Membres
 
+        /// <summary>
+        /// Starts the program named by parameter 0, with parameter 1 as its arguments when given.
+        /// </summary>
         public int fTraitementClick( object sender, List<ClassArgumentsTraitement> Params, List<ClassArgumentsTraitement> Resultats, List<string> ErrorMessages )
         {
-            throw new Exception( "The method or operation is not implemented." );
+            try
+            {
+                Process.Start( Params[ 0 ].Value, Params.Count > 1 ? Params[ 1 ].Value : "" );
+                return 0;
+            }
+            catch( Exception e )
+            {
+                string msg = e.Message.ToString();
+                return -1;
+            }
         }
 
         public List<ClassArgumentsTraitement> Results()
         {
-            throw new Exception( "The method or operation is not implemented." );
+            return null;
         }
 
         #endregion
