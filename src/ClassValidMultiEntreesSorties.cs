@@ -17,7 +17,7 @@ namespace ClassTraitementsClick
 		/// </summary>
 		public int fTraitementClick( object sender, List<ClassArgumentsTraitement> Params, List<ClassArgumentsTraitement> Resultats, List<string> ErrorMessages )
 		{
-			int ancienIndex = 0;
+			int valeurPlusUn = 0;
 			_Results = Resultats;
 			_Args = Params;
 			try
@@ -28,8 +28,8 @@ namespace ClassTraitementsClick
 					{
 						// For example, "4" becomes "5". A non-numeric value throws, and the method
 						// returns -1.
-						ancienIndex = Convert.ToInt32( arg.Value ) + 1;
-						_Results[ _Args.IndexOf( arg ) ].Value = ancienIndex.ToString();
+						valeurPlusUn = Convert.ToInt32( arg.Value ) + 1;
+						_Results[ _Args.IndexOf( arg ) ].Value = valeurPlusUn.ToString();
 					}
 				}
 				return 0;
