@@ -39,7 +39,7 @@ namespace ClassTraitementsClick
 		/// </summary>
 		private Int32 ConvertBitToMot16( List<ClassArgumentsTraitement> Bits )
 		{
-			Double iRes = 0;
+			Double dRes = 0;
 
 			ArrayList bitsptr = new ArrayList();
 			try
@@ -62,20 +62,20 @@ namespace ClassTraitementsClick
 				{
 					if( bit )
 					{
-						iRes += Math.Pow( 2, l );
+						dRes += Math.Pow( 2, l );
 					}
 					l++;
 				}
 
 				// A partir de la du moment que l'on depasse 65535 soit 16 '1'
 				// on revient à 0... au moins biant même valeur en hexa.
-				if( iRes > 32767 )
+				if( dRes > 32767 )
 				{
-					iRes = iRes - 32768;
-					iRes = ( 32768 - iRes ) * -1;
+					dRes = dRes - 32768;
+					dRes = ( 32768 - dRes ) * -1;
 				}
 				// Any exception here yields 0, which is indistinguishable from all bits clear.
-				return Convert.ToInt16( iRes );
+				return Convert.ToInt16( dRes );
 			}
 			catch( Exception e )
 			{
